@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace HtmlBookReader
+{
+    //Shows program name and version
+    public partial class AboutDlg : Form
+    {
+        public AboutDlg()
+        {
+            InitializeComponent();
+        }
+    }
+}

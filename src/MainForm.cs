@@ -78,9 +78,9 @@ namespace HtmlBookReader
             AppParams.Load();
             if (AppParams.WindowMaximized)
                 this.WindowState = FormWindowState.Maximized;
-            // Both conditions test X, so a saved location with X equal to 0 is ignored whatever
-            // its Y value. A location of (0,0) means no position was ever saved.
-            if (AppParams.WindowLocation.X != 0 && AppParams.WindowLocation.X != 0)
+            // A saved location is used only when both X and Y are non-zero. A location of (0,0)
+            // means no position was ever saved.
+            if (AppParams.WindowLocation.X != 0 && AppParams.WindowLocation.Y != 0)
                 this.Location = AppParams.WindowLocation;
             if (AppParams.WindowSize.Width != 0 && AppParams.WindowSize.Height != 0)
                 this.Size = AppParams.WindowSize;

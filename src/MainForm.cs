@@ -585,6 +585,59 @@ namespace HtmlBookReader
             AppParams.Save();
         }
 
+        //Called after content loaded to WebBrowser
+        private void OnDocumentComplete(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            // The history keeps html entries under the browser's local path, which is the name
+            // SaveFilePosition looks for.
+            string Filename = webBrowser1.Document.Url.LocalPath;
+
+            //Set form caption
+            this.Text = "Html BookReader 2.0 - " + Path.GetFileName(Filename);
+
+            Zooming = 100;
+            ZoomLabel.Text = Zooming.ToString() + "%";
+            SetColors();
+
+            //search file with current filename in recent files list
+            bool NeededFileFound = false;
+            for (int i = 0; i < AppParams.FilesHystory.Count; i++)
+            {
+                if (AppParams.FilesHystory[i].Name == Filename)
+                {
+                    AppParams.FilesHystory[i].LastOpened = DateTime.Now;
+                    webBrowser1.Document.Body.ScrollTop = AppParams.FilesHystory[i].Position;
+                    NeededFileFound = true;
+                    break;
+                }
+            }
+            //If file is not found - add one to list
+            if (NeededFileFound == false)
+            {
+                HystoryFile hf = new HystoryFile();
+                hf.Name = Filename;
+                hf.LastOpened = DateTime.Now;
+                hf.Position = 0;
+                AppParams.FilesHystory.Add(hf);
+            }
+
+            InitEncodingMenu(Encoding.GetEncoding(webBrowser1.Document.Encoding).EncodingName);
+
+            //Store document position before the page is left
+            try
+            {
+                HTMLWindowEvents2_Event Window = webBrowser1.Document.Window.DomWindow as HTMLWindowEvents2_Event;
+                Window.onbeforeunload += new HTMLWindowEvents2_onbeforeunloadEventHandler(OnBeforePageUnload);
+            }
+            catch (Exception)
+            {
+            }
+
+            BuildContent();
+            InitRecentFilesMenu();
+            AppParams.Save();
+        }
+
         //Stores position of opened rtf/html document in recent files list
         private void SaveFilePosition()
         {

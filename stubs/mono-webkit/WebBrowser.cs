@@ -14,6 +14,7 @@ namespace Mono.WebKit
     {
         Control Host;
         Document CurrentDocument;
+        int Loads;
 
         public bool Load(IntPtr handle, int width, int height)
         {
@@ -25,25 +26,44 @@ namespace Mono.WebKit
         public INavigation Navigation { get { return this; } }
         public bool Initialized { get { return true; } }
 
-        public void Go(string url) { Open(url, null); }
-        public void Go(string url, LoadFlags flags) { Open(url, null); }
+        public void Go(string url) { Open(url, null, null); }
+        public void Go(string url, LoadFlags flags) { Open(url, null, null); }
+
         public void Reload()
         {
-            //WinForms refreshes the control whenever it is shown, also before anything was loaded
-            if (CurrentDocument != null)
-                Open(CurrentDocument.Url, CurrentDocument.Charset);
+            // Like a browser, a reload keeps the reader's place once the page has loaded again
+            int Top = CurrentDocument.Body.ScrollTop;
+            int Left = CurrentDocument.Body.ScrollLeft;
+            Open(CurrentDocument.Url, CurrentDocument.Charset, delegate
+            {
+                CurrentDocument.Body.ScrollTop = Top;
+                CurrentDocument.Body.ScrollLeft = Left;
+            });
         }
-        public void Reload(ReloadOption option) { Reload(); }
+
+        //Mono's WinForms also refreshes the control whenever it is shown, hidden, enabled or
+        //disabled, also before anything was loaded
+        public void Reload(ReloadOption option)
+        {
+            if (CurrentDocument != null)
+                Reload();
+        }
 
         //Loads the document and raises LoadFinished once, on the UI thread, as an engine does when done
-        void Open(string url, string charset)
+        void Open(string url, string charset, MethodInvoker loaded)
         {
             CurrentDocument = new Document(url, charset);
             string uri = CurrentDocument.Url;
+            int load = ++Loads;
             Host.BeginInvoke((MethodInvoker)delegate
             {
-                if (LoadFinished != null)
+                // A newer load or hiding the browser cancels this one, as it stops a browser's loading
+                if (load == Loads && Host.Visible && LoadFinished != null)
+                {
                     LoadFinished(this, new LoadFinishedEventArgs(uri));
+                    if (loaded != null)
+                        loaded();
+                }
             });
         }
 

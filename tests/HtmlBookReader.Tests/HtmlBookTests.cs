@@ -47,9 +47,10 @@ namespace HtmlBookReader.Tests
         }
 
         [Fact]
-        public void ClickedHeadingIsTheReadingPositionAfterARestart()
+        public void ClickedHeadingIsTheReadingPositionAfterAnotherBookAndARestart()
         {
             string book = Reader.Book("tale.html", Encoding.ASCII.GetBytes(Html));
+            string other = RtfBookTests.RtfBook("story.rtf");
             using (MainForm f = Reader.Start(book))
             {
                 Reader.Open(f, book);
@@ -57,10 +58,11 @@ namespace HtmlBookReader.Tests
                 Rectangle heading = list.Items[1].Bounds;
                 typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list,
                     new object[] { new MouseEventArgs(MouseButtons.Left, 1, heading.X + 2, heading.Y + 2, 0) });
+                Reader.OpenWithDialog(f, "OpenMenuItem", other);
                 f.Close();
             }
             // "First Chapter" starts on the fourth line
-            Assert.Equal(3, Reader.Saved().FilesHystory.Single().Position);
+            Assert.Equal(3, Reader.Saved().FilesHystory.Single(h => h.Name == book).Position);
             using (MainForm f = Reader.Show())
             {
                 Reader.Open(f, book);

@@ -92,6 +92,18 @@ namespace HtmlBookReader.Tests
             WaitFor(() => f.Text.EndsWith(Path.GetFileName(path)));
         }
 
+        //Opens the book through the Open dialog that the menu or toolbar item shows
+        public static void OpenWithDialog(MainForm f, string item, string path)
+        {
+            Answer<Form>(d =>
+            {
+                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Click(d, "Open");
+            });
+            Item(f, item).PerformClick();
+            WaitFor(() => f.Text.EndsWith(Path.GetFileName(path)));
+        }
+
         public static void Click(Form dialog, string button)
         {
             dialog.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();

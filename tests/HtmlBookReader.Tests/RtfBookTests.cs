@@ -16,9 +16,9 @@ namespace HtmlBookReader.Tests
         public void OpeningAnRtfBookShowsItsText()
         {
             string book = RtfBook("story.rtf");
-            using (MainForm f = Reader.Start(book))
+            using (MainForm f = Reader.Start())
             {
-                Reader.Open(f, book);
+                Reader.OpenWithDialog(f, "OpenFileTbb", book);
                 RichTextBox box = Reader.Control<RichTextBox>(f, "richTextBox1");
                 Assert.True(box.Visible);
                 Assert.Contains("Once upon a time.", box.Text);

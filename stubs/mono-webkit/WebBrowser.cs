@@ -14,11 +14,16 @@ namespace Mono.WebKit
     {
         Control Host;
         Document CurrentDocument;
-        int Loads;
 
         public bool Load(IntPtr handle, int width, int height)
         {
             Host = Control.FromHandle(handle);
+            // A hidden browser shows no page: it drops its document, which cancels a load under way
+            Host.VisibleChanged += delegate
+            {
+                if (!Host.Visible)
+                    CurrentDocument = null;
+            };
             return true;
         }
 
@@ -26,45 +31,43 @@ namespace Mono.WebKit
         public INavigation Navigation { get { return this; } }
         public bool Initialized { get { return true; } }
 
-        public void Go(string url) { Open(url, null, null); }
-        public void Go(string url, LoadFlags flags) { Open(url, null, null); }
+        public void Go(string url)
+        {
+            Document Loading = CurrentDocument = new Document(url, null);
+            // The load finishes later on the UI thread, unless a newer one or hiding the browser cancels it
+            Host.BeginInvoke((MethodInvoker)delegate
+            {
+                if (Loading == CurrentDocument)
+                    Finished();
+            });
+        }
+
+        public void Go(string url, LoadFlags flags) { Go(url); }
 
         public void Reload()
         {
-            // Like a browser, a reload keeps the reader's place once the page has loaded again
-            int Top = CurrentDocument.Body.ScrollTop;
-            int Left = CurrentDocument.Body.ScrollLeft;
-            Open(CurrentDocument.Url, CurrentDocument.Charset, delegate
-            {
-                CurrentDocument.Body.ScrollTop = Top;
-                CurrentDocument.Body.ScrollLeft = Left;
-            });
+            // The page is at hand, so its reload finishes at once; like a browser's, it keeps the
+            // reader's place
+            IElement OldBody = CurrentDocument.Body;
+            CurrentDocument = new Document(CurrentDocument.Url, CurrentDocument.Charset);
+            Finished();
+            CurrentDocument.Body.ScrollTop = OldBody.ScrollTop;
+            CurrentDocument.Body.ScrollLeft = OldBody.ScrollLeft;
         }
 
         //Mono's WinForms also refreshes the control whenever it is shown, hidden, enabled or
-        //disabled, also before anything was loaded
+        //disabled (around every modal dialog), also before anything was loaded
         public void Reload(ReloadOption option)
         {
-            if (CurrentDocument != null)
+            if (CurrentDocument != null && Host.Visible)
                 Reload();
         }
 
-        //Loads the document and raises LoadFinished once, on the UI thread, as an engine does when done
-        void Open(string url, string charset, MethodInvoker loaded)
+        //Mono's WinForms turns this into DocumentCompleted
+        void Finished()
         {
-            CurrentDocument = new Document(url, charset);
-            string uri = CurrentDocument.Url;
-            int load = ++Loads;
-            Host.BeginInvoke((MethodInvoker)delegate
-            {
-                // A newer load or hiding the browser cancels this one, as it stops a browser's loading
-                if (load == Loads && Host.Visible && LoadFinished != null)
-                {
-                    LoadFinished(this, new LoadFinishedEventArgs(uri));
-                    if (loaded != null)
-                        loaded();
-                }
-            });
+            if (LoadFinished != null)
+                LoadFinished(this, new LoadFinishedEventArgs(CurrentDocument.Url));
         }
 
         //Nothing is drawn, so there is nothing to show, hide, size, focus or shut down

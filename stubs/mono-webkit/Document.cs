@@ -24,7 +24,7 @@ namespace Mono.WebKit
         public Document(string url, string charset)
         {
             // "file:///" + "/path" gives four slashes; a browser reads that as the local path.
-            LocalPath = "/" + url.Substring("file:".Length).TrimStart('/');
+            LocalPath = new Uri("file:///" + url.Substring("file:".Length).TrimStart('/')).LocalPath;
             byte[] Data = File.ReadAllBytes(LocalPath);
             if (charset == null)
             {

@@ -33,7 +33,7 @@ namespace HtmlBookReader.Tests
         public void ChoosingAnEncodingReloadsTheBookInIt()
         {
             Encoding cyrillic = Encoding.GetEncoding("windows-1251");
-            string book = Reader.Book("skazka.html", cyrillic.GetBytes("<html><body><h1>Глава</h1></body></html>"));
+            string book = Reader.Book("old skazka.html", cyrillic.GetBytes("<html><body><h1>Глава</h1></body></html>"));
             using (MainForm f = Reader.Start(book))
             {
                 Reader.Open(f, book);

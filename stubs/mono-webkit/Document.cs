@@ -32,8 +32,9 @@ namespace Mono.WebKit
                     @"<meta[^>]*charset\s*=\s*[""']?([\w-]+)", RegexOptions.IgnoreCase);
                 charset = Meta.Success ? Meta.Groups[1].Value : DefaultCharset;
             }
-            Charset = Encoding.GetEncoding(charset).WebName;
-            string Text = Encoding.GetEncoding(Charset).GetString(Data);
+            Encoding Coder = Encoding.GetEncoding(charset);
+            Charset = Coder.WebName;
+            string Text = Coder.GetString(Data);
 
             DocumentBody = new Element(this, "BODY", Text, 0);
             Elements.Add(DocumentBody);
@@ -43,10 +44,14 @@ namespace Mono.WebKit
             Match Title = Regex.Match(Text, @"<title[^>]*>(.*?)</title\s*>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (Title.Success)
                 DocumentTitle = PlainText(Title.Groups[1].Value);
+            // An element's place in the document is the line it starts on, counted on from the
+            // previous heading.
+            int Line = 0, Counted = 0;
             foreach (Match Heading in Regex.Matches(Text, @"<(h[1-6])\b[^>]*>(.*?)</\1\s*>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
-                // An element's place in the document is the line it starts on.
-                int Line = Text.Substring(0, Heading.Index).Split('\n').Length - 1;
+                for (; Counted < Heading.Index; Counted++)
+                    if (Text[Counted] == '\n')
+                        Line++;
                 Elements.Add(new Element(this, Heading.Groups[1].Value.ToUpper(), PlainText(Heading.Groups[2].Value), Line));
             }
         }

@@ -226,6 +226,12 @@ namespace HtmlBookReader
             SaveFilePosition();
             AppParams.Save();
 
+            if (!File.Exists(Filename))
+            {
+                MessageBox.Show("File not found: " + Filename,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                return;
+            }
+
             switch (Path.GetExtension(Filename).ToLower())
             {
                 case ".htm":

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -39,6 +40,24 @@ namespace HtmlBookReader.Tests
                 string caption = null;
                 Reader.Answer<Form>(d => { caption = d.Text; Reader.Click(d, "OK"); });
                 Reader.ClickRecent(f, doc);
+                Assert.Equal("Error", caption);
+                Assert.Equal("Html BookReader 2.0 - story.rtf", f.Text);
+                Assert.Contains("Once upon a time.", Reader.Control<RichTextBox>(f, "richTextBox1").Text);
+            }
+        }
+
+        [Fact]
+        public void ARecentBookThatWasDeletedShowsAnErrorAndKeepsTheOpenBook()
+        {
+            string book = RtfBook("story.rtf");
+            string gone = RtfBook("gone.rtf");
+            File.Delete(gone);
+            using (MainForm f = Reader.Start(gone, book))
+            {
+                Reader.Open(f, book);
+                string caption = null;
+                Reader.Answer<Form>(d => { caption = d.Text; Reader.Click(d, "OK"); });
+                Reader.ClickRecent(f, gone);
                 Assert.Equal("Error", caption);
                 Assert.Equal("Html BookReader 2.0 - story.rtf", f.Text);
                 Assert.Contains("Once upon a time.", Reader.Control<RichTextBox>(f, "richTextBox1").Text);

@@ -36,30 +36,36 @@ namespace HtmlBookReader
                 // file shorter than expected makes the reads throw.
                 FileStream fs = File.Open(AppPath, FileMode.Open);
                 BinaryReader br = new BinaryReader(fs);
-                WindowMaximized=br.ReadBoolean();
-                WindowLocation=new Point(br.ReadInt32(),br.ReadInt32());
-                WindowSize=new Size(br.ReadInt32(),br.ReadInt32());
-                ContentPanelOpened=br.ReadBoolean();
-                ContentPanelSize=br.ReadInt32();
-                // Colours are stored as 32-bit ARGB values, so alpha is preserved when they are
-                // read back.
-                TextColor=Color.FromArgb(br.ReadInt32());
-                BackColor= Color.FromArgb(br.ReadInt32());
-                FilesHystory.Clear();
-                int Cnt=br.ReadInt32();
-                for(int i=0; i<Cnt;i++)
+                try
                 {
-                    HystoryFile tmp=new HystoryFile();
-                    tmp.Name=br.ReadString();
-                    // Dates are stored to the second with no milliseconds, so two files opened
-                    // within the same second compare equal when sorted.
-                    tmp.LastOpened=new System.DateTime(
-                              br.ReadInt32(),br.ReadInt32(),br.ReadInt32()
-                            , br.ReadInt32(),br.ReadInt32(),br.ReadInt32());
-                    tmp.Position=br.ReadInt32();
-                    FilesHystory.Add(tmp);
+                    WindowMaximized=br.ReadBoolean();
+                    WindowLocation=new Point(br.ReadInt32(),br.ReadInt32());
+                    WindowSize=new Size(br.ReadInt32(),br.ReadInt32());
+                    ContentPanelOpened=br.ReadBoolean();
+                    ContentPanelSize=br.ReadInt32();
+                    // Colours are stored as 32-bit ARGB values, so alpha is preserved when they are
+                    // read back.
+                    TextColor=Color.FromArgb(br.ReadInt32());
+                    BackColor= Color.FromArgb(br.ReadInt32());
+                    FilesHystory.Clear();
+                    int Cnt=br.ReadInt32();
+                    for(int i=0; i<Cnt;i++)
+                    {
+                        HystoryFile tmp=new HystoryFile();
+                        tmp.Name=br.ReadString();
+                        // Dates are stored to the second with no milliseconds, so two files opened
+                        // within the same second compare equal when sorted.
+                        tmp.LastOpened=new System.DateTime(
+                                  br.ReadInt32(),br.ReadInt32(),br.ReadInt32()
+                                , br.ReadInt32(),br.ReadInt32(),br.ReadInt32());
+                        tmp.Position=br.ReadInt32();
+                        FilesHystory.Add(tmp);
+                    }
                 }
-                br.Close();
+                finally
+                {
+                    br.Close();
+                }
 
             }
         

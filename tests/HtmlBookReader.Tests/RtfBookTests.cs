@@ -32,32 +32,26 @@ namespace HtmlBookReader.Tests
         [Fact]
         public void UnsupportedFileTypeShowsAnErrorAndKeepsTheOpenBook()
         {
-            string book = RtfBook("story.rtf");
-            string doc = Reader.Book("letter.doc", new byte[] { 1, 2, 3 });
-            using (MainForm f = Reader.Start(doc, book))
-            {
-                Reader.Open(f, book);
-                string caption = null;
-                Reader.Answer<Form>(d => { caption = d.Text; Reader.Click(d, "OK"); });
-                Reader.ClickRecent(f, doc);
-                Assert.Equal("Error", caption);
-                Assert.Equal("Html BookReader 2.0 - story.rtf", f.Text);
-                Assert.Contains("Once upon a time.", Reader.Control<RichTextBox>(f, "richTextBox1").Text);
-            }
+            ClickingTheRecentEntryShowsAnErrorAndKeepsTheOpenBook(Reader.Book("letter.doc", new byte[] { 1, 2, 3 }));
         }
 
         [Fact]
         public void ARecentBookThatWasDeletedShowsAnErrorAndKeepsTheOpenBook()
         {
-            string book = RtfBook("story.rtf");
             string gone = RtfBook("gone.rtf");
             File.Delete(gone);
-            using (MainForm f = Reader.Start(gone, book))
+            ClickingTheRecentEntryShowsAnErrorAndKeepsTheOpenBook(gone);
+        }
+
+        static void ClickingTheRecentEntryShowsAnErrorAndKeepsTheOpenBook(string other)
+        {
+            string book = RtfBook("story.rtf");
+            using (MainForm f = Reader.Start(other, book))
             {
                 Reader.Open(f, book);
                 string caption = null;
                 Reader.Answer<Form>(d => { caption = d.Text; Reader.Click(d, "OK"); });
-                Reader.ClickRecent(f, gone);
+                Reader.ClickRecent(f, other);
                 Assert.Equal("Error", caption);
                 Assert.Equal("Html BookReader 2.0 - story.rtf", f.Text);
                 Assert.Contains("Once upon a time.", Reader.Control<RichTextBox>(f, "richTextBox1").Text);

@@ -28,13 +28,13 @@ namespace HtmlBookReader
             /// </summary>
             public void Load()
             {
-                string AppPath = System.Environment.GetFolderPath( System.Environment.SpecialFolder.ApplicationData)+"\\HtmlBookReader\\properties.dat";
-                if (!File.Exists(AppPath))
+                string PropertiesFileName = System.Environment.GetFolderPath( System.Environment.SpecialFolder.ApplicationData)+"\\HtmlBookReader\\properties.dat";
+                if (!File.Exists(PropertiesFileName))
                     return;
                 // The fields are read in exactly the order Save writes them. Any change to one
                 // method must be mirrored in the other, or older files will be read wrongly. A
                 // file shorter than expected makes the reads throw.
-                FileStream fs = File.Open(AppPath, FileMode.Open);
+                FileStream fs = File.Open(PropertiesFileName, FileMode.Open);
                 BinaryReader br = new BinaryReader(fs);
                 try
                 {

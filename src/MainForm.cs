@@ -130,8 +130,7 @@ namespace HtmlBookReader
             // was listed.
             if(Cnt!=0)
             { 
-                ToolStripSeparator SP=new ToolStripSeparator();
-                FileMenuItem.DropDown.Items.Insert(FileMenuItem.DropDown.Items.Count-1,SP);
+                FileMenuItem.DropDown.Items.Insert(FileMenuItem.DropDown.Items.Count-1,new ToolStripSeparator());
             }
 
         }
@@ -398,13 +397,11 @@ namespace HtmlBookReader
             EncodingSubmenu.Items.Clear();
 
             List<Encoding> Coders = new List<Encoding>();
-            EncodingInfo[] infos = Encoding.GetEncodings();
 
             //Collect encodings suitable for browser display
-            Encoding Coder;
-            foreach (EncodingInfo info in infos)
+            foreach (EncodingInfo info in Encoding.GetEncodings())
             {
-                Coder = info.GetEncoding();
+                Encoding Coder = info.GetEncoding();
                 if (Coder.IsBrowserDisplay)
                 {
                     Coders.Add(Coder);
@@ -459,8 +456,7 @@ namespace HtmlBookReader
                 // and single encodings are added directly.
                 if (ChoosenGroup)
                 {
-                    ToolStripSeparator SP1 = new ToolStripSeparator();
-                    EncodingSubmenu.Items.Add(SP1);
+                    EncodingSubmenu.Items.Add(new ToolStripSeparator());
                     foreach (Encoding Ec in CodersList)
                     {
                         ToolStripMenuItem I = new ToolStripMenuItem(Ec.EncodingName, null, new EventHandler(OnEncoding));
@@ -471,8 +467,7 @@ namespace HtmlBookReader
                             I.Checked = true;
                         }
                     }
-                    ToolStripSeparator SP2 = new ToolStripSeparator();
-                    EncodingSubmenu.Items.Add(SP2);
+                    EncodingSubmenu.Items.Add(new ToolStripSeparator());
 
                 }
                 else

@@ -414,22 +414,22 @@ namespace HtmlBookReader
             Hashtable Groups = new Hashtable();
             List<string> GroupNames = new List<string>();
 
-            foreach (Encoding Ec1 in Coders)
+            foreach (Encoding Ec in Coders)
             {
                 // Encodings are grouped by the first word of their display name, so every "Western
                 // ..." encoding lands in one submenu. Because Coders was sorted first, each
                 // group's list is already in name order.
-                string[] Names = Ec1.EncodingName.Split(' ');
+                string[] Names = Ec.EncodingName.Split(' ');
                 string MainName = Names[0];
                 if (Groups.ContainsKey(MainName))
                 {
                     List<Encoding> CodersList = Groups[MainName] as List<Encoding>;
-                    CodersList.Add(Ec1);
+                    CodersList.Add(Ec);
                 }
                 else
                 {
                     List<Encoding> CodersList = new List<Encoding>();
-                    CodersList.Add(Ec1);
+                    CodersList.Add(Ec);
                     Groups.Add(MainName, CodersList);
                     GroupNames.Add(MainName);
                 }
@@ -442,9 +442,9 @@ namespace HtmlBookReader
                 List<Encoding> CodersList = Groups[GroupName] as List<Encoding>;
 
                 bool ChoosenGroup = false;
-                foreach (Encoding Ec1 in CodersList)
+                foreach (Encoding Ec in CodersList)
                 {
-                    if (Ec1.EncodingName == CurrentEncoding)
+                    if (Ec.EncodingName == CurrentEncoding)
                     {
                         ChoosenGroup = true;
                         break;
